@@ -1,0 +1,7 @@
+namespace JSudoku.Engine
+{
+	public partial class SudokuAnalyzer
+	{
+		public enum AnalyzerStatus { AnalyzerNotExecuted, AnalyzerExecuted };
+	}
+}

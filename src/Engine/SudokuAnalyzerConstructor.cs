@@ -1,0 +1,12 @@
+namespace JSudoku.Engine
+{
+	public partial class SudokuAnalyzer
+	{
+		public SudokuAnalyzer()
+		{
+			solutions = new SudokuBoard[maxSolutions];
+
+			analyzerStatus = AnalyzerStatus.AnalyzerNotExecuted;
+		}
+	}
+}
