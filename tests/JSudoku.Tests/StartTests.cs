@@ -1,0 +1,81 @@
+using System.IO;
+using System.Windows.Forms;
+using JSudoku.Engine;
+using JSudoku.GUI;
+using Xunit;
+
+namespace JSudoku.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowStartsWithNewEasyPuzzle()
+        {
+            using (var game = new Game())
+            {
+                Assert.Equal("Level: Easy", game.Status("levelStatusLabel"));
+                Assert.True(game.View.Solution.Correct);
+                int givens = 0;
+                foreach (SudokuCell cell in game.View.Board.Cells)
+                    if (cell.IsGiven)
+                    {
+                        givens++;
+                        Assert.Equal(game.View.Solution[cell.Line, cell.Col].Value, cell.Value);
+                    }
+                Assert.InRange(givens, 28, 31);
+                Assert.Equal("Cells to fill: " + (81 - givens), game.Status("cellsRemainingStatusLabel"));
+            }
+        }
+
+        [Fact]
+        public void BenchmarkAnalysesTheFixedPuzzle()
+        {
+            using (var game = new Game())
+                Use.WhileModal(() => game.Menu("benchmarkToolStripMenuItem").PerformClick(), dialog =>
+                {
+                    SudokuBoard puzzle = new SudokuAnalyzer().BenchmarkPuzzle;
+                    Assert.Equal(puzzle.AsString, Use.Get<Label>(dialog, "lbl_board").Text);
+                    Assert.Matches(@"^this computer takes \d+ milliseconds to analyze\.$", Use.Get<Label>(dialog, "lbl_result").Text);
+                    var analyzer = new SudokuAnalyzer();
+                    analyzer.Analyze(puzzle);
+                    Assert.Equal("Unique solution.", analyzer.PuzzleStatusAsMsg);
+                });
+        }
+
+        [Fact]
+        public void AboutBoxShowsProductAndVersion()
+        {
+            using (var game = new Game())
+                Use.WhileModal(() => game.Menu("aboutToolStripMenuItem").PerformClick(), dialog =>
+                {
+                    Assert.Equal("About JSudoku", dialog.Text);
+                    Assert.Equal("JSudoku", Use.Get<Label>(dialog, "labelProductName").Text);
+                    Assert.StartsWith("Version 1.85", Use.Get<Label>(dialog, "labelVersion").Text);
+                    Assert.NotEqual("", Use.Get<Label>(dialog, "labelCopyright").Text);
+                    Assert.NotEqual("", Use.Get<TextBox>(dialog, "textBoxDescription").Text);
+                });
+        }
+
+        [Fact]
+        public void LoadingPuzzleWithoutSolutionIsReportedNotThrown()
+        {
+            string file = Path.GetTempFileName();
+            using (var game = new Game())
+            {
+                // Row 1 holds 1 to 8, and the 9 in its square leaves cell (1, 9) no candidate.
+                var board = new SudokuBoard();
+                for (int col = 0; col < 8; col++)
+                    board[0, col].Value = col + 1;
+                board[1, 8].Value = 9;
+                game.View.Board = board;
+                game.View.SaveTo(file);
+
+                game.View.LoadFrom(file);
+
+                Assert.StartsWith("Error: Error finding solution for loaded board - ", game.Notes.Last);
+                Assert.Equal("Level: Easy", game.Status("levelStatusLabel"));
+            }
+            File.Delete(file);
+        }
+    }
+}
