@@ -21,9 +21,10 @@ namespace JSudoku.Engine {
         /// <param name="toMail"></param>
         /// <param name="body"></param>
         public static void SendMail(string toMail, String fileToAttach, String subject, String body) {
+            Properties.Settings settings = Properties.Settings.Default;
             SmtpClient client =
-                new SmtpClient("smtp.gmail.com", 587);
-            client.EnableSsl = true;
+                new SmtpClient(settings.SmtpHost, settings.SmtpPort);
+            client.EnableSsl = settings.SmtpEnableSsl;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             client.Credentials =
                 new NetworkCredential("author@puzzles.example", "<SMTP_PASSWORD>");
@@ -34,6 +35,7 @@ namespace JSudoku.Engine {
             msg.Subject = subject;
             msg.Body = body;
             client.Send(msg);
+            msg.Attachments.Dispose(); // Mono's MailMessage.Dispose leaves the attached file open
             msg.Dispose();
         }
 
