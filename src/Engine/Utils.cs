@@ -12,7 +12,12 @@ namespace JSudoku.Engine {
         /// </summary>
         /// <param name="url"></param>
         public static void LaunchURL(string url) {
-            Process.Start(url);
+            try {
+                Process.Start(url);
+            } catch (System.ComponentModel.Win32Exception) {
+                // Mono no longer hands a URL to the desktop's opener
+                Process.Start("xdg-open", "\"" + url + "\"");
+            }
         }
 
         /// <summary>

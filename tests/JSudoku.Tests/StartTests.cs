@@ -1,4 +1,7 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using JSudoku.Engine;
 using JSudoku.GUI;
@@ -54,6 +57,31 @@ namespace JSudoku.Tests
                     Assert.NotEqual("", Use.Get<Label>(dialog, "labelCopyright").Text);
                     Assert.NotEqual("", Use.Get<TextBox>(dialog, "textBoxDescription").Text);
                 });
+        }
+
+        [Fact]
+        public void AboutBoxDonationHandsPageToDesktopOpener()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string opened = Path.Combine(dir, "opened");
+            File.WriteAllText(Path.Combine(dir, "xdg-open"), $"#!/bin/sh\necho \"$1\" > {opened}.part && mv {opened}.part {opened}\n");
+            Process.Start("chmod", "+x " + Path.Combine(dir, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+            try
+            {
+                using (var game = new Game())
+                    Use.WhileModal(() => game.Menu("aboutToolStripMenuItem").PerformClick(),
+                        dialog => Use.Click(dialog, "btn_MakeDonation_Click"));
+                for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                    Thread.Sleep(50);
+                Assert.Equal("http://puzzles.example/JSudoku/donation.htm\n", File.ReadAllText(opened));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]
