@@ -36,11 +36,11 @@ namespace JSudoku.GUI
         }
 
         /// <summary>
-        /// Searches only the immediate subkey names of regKey, using an exact string comparison.
+        /// Searches only the immediate subkey names of regKey, ignoring case as the registry does.
         /// </summary>
         private static bool HasSubKey(RegistryKey regKey, string subKeyName)
         {
-            Predicate<string> p = delegate(string param) { return subKeyName.Equals(param); };
+            Predicate<string> p = delegate(string param) { return subKeyName.Equals(param, StringComparison.OrdinalIgnoreCase); };
 
             return Array.Exists<string>(regKey.GetSubKeyNames(), p);
         }

@@ -1,0 +1,31 @@
+using Xunit;
+
+namespace JSudoku.Tests
+{
+    public class ExtensionTests
+    {
+        [Fact]
+        public void ExtensionMenuRegistersAndUnregistersSdkFiles()
+        {
+            using (var game = new Game())
+            {
+                // The form has registered the extension silently at start.
+                string[] steps =
+                {
+                    "checkStatusToolStripMenuItem", "Information: SDK file extension is registered.",
+                    "registerToolStripMenuItem", "Error: SDK file extension was already registered.",
+                    "unregisterToolStripMenuItem", "Information: SDK file extension was unregistered.",
+                    "checkStatusToolStripMenuItem", "Information: SDK file extension is not registered.",
+                    "unregisterToolStripMenuItem", "Error: SDK file extension wasn't registered.",
+                    "registerToolStripMenuItem", "Information: SDK file extension was registered.",
+                    "checkStatusToolStripMenuItem", "Information: SDK file extension is registered.",
+                };
+                for (int i = 0; i < steps.Length; i += 2)
+                {
+                    game.Menu(steps[i]).PerformClick();
+                    Assert.Equal(steps[i + 1], game.Notes.Last);
+                }
+            }
+        }
+    }
+}
