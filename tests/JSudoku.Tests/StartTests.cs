@@ -90,12 +90,7 @@ namespace JSudoku.Tests
             string file = Path.GetTempFileName();
             using (var game = new Game())
             {
-                // Row 1 holds 1 to 8, and the 9 in its square leaves cell (1, 9) no candidate.
-                var board = new SudokuBoard();
-                for (int col = 0; col < 8; col++)
-                    board[0, col].Value = col + 1;
-                board[1, 8].Value = 9;
-                game.View.Board = board;
+                game.View.Board = Boards.NoSolution();
                 game.View.SaveTo(file);
 
                 game.View.LoadFrom(file);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using JSudoku.Engine;
 using JSudoku.GUI;
 using Xunit;
 
@@ -78,6 +79,19 @@ namespace JSudoku.Tests
         }
     }
 
+    internal static class Boards
+    {
+        /// <summary>Line 1 holds 1 to 8, and the 9 in its square leaves cell (1, 9) no candidate.</summary>
+        public static SudokuBoard NoSolution()
+        {
+            var board = new SudokuBoard();
+            for (int col = 0; col < 8; col++)
+                board[0, col].Value = col + 1;
+            board[1, 8].Value = 9;
+            return board;
+        }
+    }
+
     /// <summary>The main window as Program.Main makes it, with both notifiers recorded.</summary>
     internal sealed class Game : IDisposable
     {
@@ -104,6 +118,22 @@ namespace JSudoku.Tests
         /// <summary>A click on a cell as its label reports it.</summary>
         public void ClickCell(int line, int col, MouseButtons button = MouseButtons.Left) =>
             Use.Call(Cell(line, col), "label_Click", null, new MouseEventArgs(button, 1, 0, 0, 0));
+
+        /// <summary>A key pressed in the main window.</summary>
+        public void Key(Keys key) => Use.Call(Form, "JSudokuForm_KeyDown", Form, new KeyEventArgs(key));
+
+        /// <summary>A click on one of the board's buttons (b1 to b9, bClear, bQuery, bPause).</summary>
+        public void Button(string name)
+        {
+            object buttons = Use.Get<object>(View, "sudokuButtons");
+            Use.Call(buttons, "ProcessButtonClicked", Use.Get<Button>(buttons, name), EventArgs.Empty);
+        }
+
+        /// <summary>The first empty cell of the board that fits.</summary>
+        public SudokuCell Empty(Func<SudokuCell, bool> fits) =>
+            View.Board.Cells.Cast<SudokuCell>().First(cell => !cell.ValueDefined && fits(cell));
+
+        public SudokuCell Given => View.Board.Cells.Cast<SudokuCell>().First(cell => cell.IsGiven);
 
         public void Dispose() => Form.Dispose();
     }
