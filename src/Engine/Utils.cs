@@ -32,16 +32,20 @@ namespace JSudoku.Engine {
             client.EnableSsl = settings.SmtpEnableSsl;
             client.DeliveryMethod = SmtpDeliveryMethod.Network;
             client.Credentials =
-                new NetworkCredential("author@puzzles.example", "<SMTP_PASSWORD>");
+                new NetworkCredential(settings.SmtpUserName, settings.SmtpPassword);
             MailAddress from = new MailAddress("author@puzzles.example", "Puzzle Mailer");
             MailAddress to = new MailAddress(toMail);
             MailMessage msg = new MailMessage(from, to);
             msg.Attachments.Add(new Attachment(fileToAttach));
             msg.Subject = subject;
             msg.Body = body;
-            client.Send(msg);
-            msg.Attachments.Dispose(); // Mono's MailMessage.Dispose leaves the attached file open
-            msg.Dispose();
+            try {
+                client.Send(msg);
+            } finally {
+                msg.Attachments.Dispose(); // Mono's MailMessage.Dispose leaves the attached file open
+                msg.Dispose();
+                client.Dispose();
+            }
         }
 
         /// <summary>

@@ -34,5 +34,21 @@ namespace JSudoku.Properties {
                 return ((bool)(this["SmtpEnableSsl"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("author@puzzles.example")]
+        public string SmtpUserName {
+            get {
+                return ((string)(this["SmtpUserName"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string SmtpPassword {
+            get {
+                return ((string)(this["SmtpPassword"]));
+            }
+        }
     }
 }
