@@ -2,6 +2,8 @@ namespace JSudoku.GUI {
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using System.Reflection;
+    using System.Runtime.Serialization;
     using System.Runtime.Serialization.Formatters.Binary;
     using JSudoku.Engine;
     using System.IO;
@@ -279,8 +281,9 @@ namespace JSudoku.GUI {
             DialogResult result = notifyUser.YesNoQuestion(
                     MessageBoxDefaultButton.Button1, "Do you want to send this puzzle as a challenge to a friend?");
             if (result == DialogResult.Yes) {
-                SendMailForm sendMailForm = new SendMailForm(new SendMailForm.GenOriginalPuzzle(SavePuzzle), secondsSinceStart);
-                sendMailForm.ShowDialog();
+                using (SendMailForm sendMailForm = new SendMailForm(new SendMailForm.GenOriginalPuzzle(SavePuzzle), secondsSinceStart)) {
+                    sendMailForm.ShowDialog();
+                }
             }
         }
 
@@ -320,36 +323,56 @@ namespace JSudoku.GUI {
         }
 
         /// <summary>
+        /// Lets a puzzle file name none but this program's own types and the saved time's int, so
+        /// that a file received from someone else can make the formatter build no other object.
+        /// </summary>
+        private class PuzzleFileBinder : SerializationBinder {
+            public override Type BindToType(string assemblyName, string typeName) {
+                Assembly program = typeof(SudokuBoard).Assembly;
+                Type type = typeName == typeof(int).FullName ? typeof(int)
+                    : new AssemblyName(assemblyName).Name == program.GetName().Name ? program.GetType(typeName) : null;
+                if (type == null) {
+                    throw new SerializationException(string.Format("{0} is not part of a puzzle file", typeName));
+                }
+                return type;
+            }
+        }
+
+        /// <summary>
         /// Loads a sudoku board
         /// </summary>
         /// <param name="fileName"></param>
         public void LoadFrom(string fileName) {
             BinaryFormatter formatter = new BinaryFormatter();
-            FileStream stream = new FileStream(fileName, FileMode.Open);
-            bool oldWrong = showWrong;
-            showWrong = false;
-            Board = (SudokuBoard)formatter.Deserialize(stream);
-            Level = (SudokuLevel)formatter.Deserialize(stream);
-            try {
-                if (Level != SudokuLevel.UserCustom) {
-                    SudokuAnalyzer analyzer = new SudokuAnalyzer();
-                    analyzer.Analyze(Board);
-                    solution =  analyzer.Solution(1);
-                    showWrong = oldWrong;
-                } else {
+            formatter.Binder = new PuzzleFileBinder();
+            using (FileStream stream = new FileStream(fileName, FileMode.Open)) {
+                bool oldWrong = showWrong;
+                showWrong = false;
+                Board = (SudokuBoard)formatter.Deserialize(stream);
+                Level = (SudokuLevel)formatter.Deserialize(stream);
+                try {
+                    if (Level != SudokuLevel.UserCustom) {
+                        SudokuAnalyzer analyzer = new SudokuAnalyzer();
+                        analyzer.Analyze(Board);
+                        solution =  analyzer.Solution(1);
+                        showWrong = oldWrong;
+                    } else {
+                        solution = null;
+                    }
+                } catch (ApplicationException e) {
                     solution = null;
+                    showWrong = oldWrong;
+                    notifyUser.Error(e, "Error finding solution for loaded board");
                 }
-            } catch (ApplicationException e) {
-                notifyUser.Error(e, "Error finding solution for loaded board");
+                int secondsSinceStart;
+                try {
+                    secondsSinceStart = (int)formatter.Deserialize(stream);
+                } catch {
+                    secondsSinceStart = 0;
+                }
+                stream.Close();
+                RestartTimer(secondsSinceStart);
             }
-            int secondsSinceStart;
-            try {
-                secondsSinceStart = (int)formatter.Deserialize(stream);
-            } catch {
-                secondsSinceStart = 0;
-            }
-            stream.Close();
-            RestartTimer(secondsSinceStart);
         }
 
         /// <summary>
@@ -440,8 +463,9 @@ namespace JSudoku.GUI {
                 if (IsPaused) {
                     notifyUser.Error("Cannot see/change board while game is paused.");
                 } else if (args.Button ==  MouseButtons.Right || buttonSelected == SudokuButtons.PossibleButtons.Query) {
-                    CellInfoDialog dialog = new CellInfoDialog(args.CellView);
-                    dialog.ShowDialog(this);
+                    using (CellInfoDialog dialog = new CellInfoDialog(args.CellView)) {
+                        dialog.ShowDialog(this);
+                    }
                 } else {
                     args.CellView.ApplyButton(buttonSelected);
                     Form.RestartPerformAnalysisMenu();

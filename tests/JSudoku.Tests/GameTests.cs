@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using JSudoku.Engine;
+using JSudoku.GUI;
 using Xunit;
 
 namespace JSudoku.Tests
@@ -208,6 +209,14 @@ namespace JSudoku.Tests
 
                 Use.Call(game.Form, "LoadBoard", junk);
                 Assert.StartsWith($"Error: Error loading board from {junk} - ", game.Notes.Last);
+                File.WriteAllText(junk, "closed after the failed load");
+
+                // A file of another program's objects is refused before any of them is made.
+                using (var stream = File.Create(junk))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new Version(1, 85));
+                Use.Call(game.Form, "LoadBoard", junk);
+                Assert.Equal($"Error: Error loading board from {junk} - System.Version is not part of a puzzle file", game.Notes.Last);
+                Assert.Equal(board, game.View.Board.AsString);
             }
             using (var opened = new Game(file))
                 Assert.Equal(board, opened.View.Board.AsString);
@@ -252,6 +261,8 @@ namespace JSudoku.Tests
                 Assert.Equal(given.Value.ToString(), game.Text(given.Line, given.Col));
                 game.Button("bPause");
                 Assert.True(game.View.IsPaused);
+                Use.Call(game.View, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                Assert.Equal(SudokuButtons.PossibleButtons.One, Use.Get<SudokuButtons.PossibleButtons>(game.View, "buttonSelected"));
                 game.Button("bPause");
                 Assert.False(game.View.IsPaused);
 

@@ -97,6 +97,8 @@ namespace JSudoku.Tests
 
                 Assert.StartsWith("Error: Error finding solution for loaded board - ", game.Notes.Last);
                 Assert.Equal("Level: Easy", game.Status("levelStatusLabel"));
+                Assert.Null(game.View.Solution);
+                Assert.True(game.View.ShowWrong);
             }
             File.Delete(file);
         }
