@@ -65,7 +65,7 @@ namespace JSudoku.GUI
 
 		public void SelectNextButton()
 		{
-			this.buttonSelected =  this.buttonSelected == PossibleButtons.Query ? PossibleButtons.One : this.buttonSelected + 1;
+			this.buttonSelected =  this.buttonSelected >= PossibleButtons.Query ? PossibleButtons.One : this.buttonSelected + 1;
 			ClickButtonSelected();
 		}
 
