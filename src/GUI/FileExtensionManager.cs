@@ -15,17 +15,21 @@ namespace JSudoku.GUI
         private static void RegisterJSudokuFileExtension()
         {
             // ",0" selects the first icon in the executable, and the shell replaces "%1" with the
-            // opened file's path; the quotes keep a path with spaces as one argument.
+            // opened file's path; the quotes keep each path with spaces as one argument.
             string appIcon = Application.ExecutablePath + ",0";
-            string openWith = Application.ExecutablePath + " \"%1\"";
+            string openWith = "\"" + Application.ExecutablePath + "\" \"%1\"";
             string regFileType = "SDK_FILE";
 
             // First create the file type in Root
             RegistryKey filetypeKey = Registry.ClassesRoot.CreateSubKey(regFileType);
 
             filetypeKey.SetValue(null, "JSudoku");
-            filetypeKey.CreateSubKey("DefaultIcon").SetValue(null, appIcon);
-            filetypeKey.CreateSubKey(@"Shell\Open\Command").SetValue(null, openWith);
+            RegistryKey iconKey = filetypeKey.CreateSubKey("DefaultIcon");
+            iconKey.SetValue(null, appIcon);
+            iconKey.Close();
+            RegistryKey commandKey = filetypeKey.CreateSubKey(@"Shell\Open\Command");
+            commandKey.SetValue(null, openWith);
+            commandKey.Close();
             filetypeKey.Close();
 
             // Next create the association to the .sdk extension

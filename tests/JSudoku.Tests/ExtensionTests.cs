@@ -1,3 +1,5 @@
+using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace JSudoku.Tests
@@ -25,6 +27,10 @@ namespace JSudoku.Tests
                     game.Menu(steps[i]).PerformClick();
                     Assert.Equal(steps[i + 1], game.Notes.Last);
                 }
+
+                // The command quotes the program's path too, which may hold spaces.
+                using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(@"SDK_FILE\Shell\Open\Command"))
+                    Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"", command.GetValue(null));
             }
         }
     }
