@@ -751,16 +751,18 @@ namespace JSudoku.GUI
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox dlg = new AboutBox();
-
-            dlg.ShowDialog(this);
+            using (AboutBox dlg = new AboutBox())
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void benchmarkToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            BenchmarkForm dlg = new BenchmarkForm();
-
-            dlg.ShowDialog(this);
+            using (BenchmarkForm dlg = new BenchmarkForm())
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void replayCurrentToolStripMenuItem_Click(object sender, EventArgs e)
@@ -867,16 +869,18 @@ namespace JSudoku.GUI
 
         private void menuItem_SendPuzzle_Click(object sender, EventArgs e)
         {
-            SendMailForm dlg = new SendMailForm(new SendMailForm.GenOriginalPuzzle(sudokuBoardView.SavePuzzle), 0);
-
-            dlg.ShowDialog(this);
+            using (SendMailForm dlg = new SendMailForm(new SendMailForm.GenOriginalPuzzle(sudokuBoardView.SavePuzzle), 0))
+            {
+                dlg.ShowDialog(this);
+            }
         }
 
         private void menuItem_Print_Click(object sender, EventArgs e)
         {
-            PrintBoardForm dlg = new PrintBoardForm(sudokuBoardView.Board);
-
-            dlg.ShowDialog(this);
+            using (PrintBoardForm dlg = new PrintBoardForm(sudokuBoardView.Board))
+            {
+                dlg.ShowDialog(this);
+            }
         }
     }
 }

@@ -240,7 +240,13 @@ namespace JSudoku.GUI
 
         private void SetFont(Font f)
         {
+            Font oldFont = label.Font;
             label.Font = f;
+            // A label given a font equal to its own keeps the one it has.
+            if (label.Font == f)
+                oldFont.Dispose();
+            else
+                f.Dispose();
         }
 
         /// <summary>
