@@ -370,7 +370,6 @@ namespace JSudoku.GUI {
                 } catch {
                     secondsSinceStart = 0;
                 }
-                stream.Close();
                 RestartTimer(secondsSinceStart);
             }
         }
