@@ -30,19 +30,19 @@ namespace JSudoku.Engine
 			{
 				int line, col;
                 // SudokuBoard construtor assume que não conhecemos os valores dos SudokuCell.
-				SudokuBoard SudokuBoard = new SudokuBoard();
+				SudokuBoard sudokuBoard = new SudokuBoard();
                 
                 for (line = 0; line < 9; line++)
                     for (col = 0; col < 9; col++)
                         if (board[line, col] == 0)
-                            SudokuBoard.Cells[line, col].UndefineValue();
+                            sudokuBoard.Cells[line, col].UndefineValue();
                         else
                         {
-                            SudokuBoard.Cells[line, col].Value = board[line, col];
-                            SudokuBoard.Cells[line, col].IsGiven = true;
+                            sudokuBoard.Cells[line, col].Value = board[line, col];
+                            sudokuBoard.Cells[line, col].IsGiven = true;
                         }
 
-				return SudokuBoard;
+				return sudokuBoard;
 			}
 		}
 

@@ -279,7 +279,7 @@ namespace JSudoku.Engine
         private void OnValueChanged(int oldValue)
         {
             if (valueChanged != null)
-                if (oldValue == 0)
+                if (oldValue == SudokuCell.undefinedValue)
                     valueChanged(this, new CellValueChangedEventArgs(this));
                 else
                     valueChanged(this, new CellValueChangedEventArgs(this, oldValue));
@@ -486,8 +486,8 @@ namespace JSudoku.Engine
         private void InitCandidates()
         {
             candidates = new List<int>();
-            for (int iCell = 1; iCell <= 9; ++iCell)
-                candidates.Add(iCell);
+            for (int i = SudokuCell.minValue; i <= SudokuCell.maxValue; ++i)
+                candidates.Add(i);
         }
         private void DetermineCandidates()
         {

@@ -23,7 +23,7 @@ namespace JSudoku.Engine
 		{
 			this.board = board;
 			values = new List<int>();
-			cells = new SudokuCell[9];
+			cells = new SudokuCell[SudokuBoard.Side];
 		}
 		protected virtual void TreatCells()
 		{

@@ -21,7 +21,7 @@ namespace JSudoku.Engine
         protected override void AssignCellsFromBoard()
         {
             base.AssignCellsFromBoard();
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < SudokuBoard.Side; i++)
                 cells[i] = lineType == Direction.Horizontal ? board.Cells[lineNumber,i] : board.Cells[i,lineNumber];
         }
 
