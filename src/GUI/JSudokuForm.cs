@@ -17,7 +17,7 @@ namespace JSudoku.GUI
         #region MSVS Generated Code
         private MenuStrip mainMenu;
         private System.ComponentModel.IContainer components;
-        private ToolStripMenuItem fileHelpToolStripMenuItem;
+        private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem menuItem_Load;
         private ToolStripMenuItem menuItem_Save;
         private ToolStripSeparator toolStripSeparator4;
@@ -81,7 +81,7 @@ namespace JSudoku.GUI
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JSudokuForm));
             this.mainMenu = new System.Windows.Forms.MenuStrip();
-            this.fileHelpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem_New = new System.Windows.Forms.ToolStripMenuItem();
             this.customPuzzleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
@@ -133,7 +133,7 @@ namespace JSudoku.GUI
             // mainMenu
             //
             this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileHelpToolStripMenuItem,
+            this.fileToolStripMenuItem,
             this.gameToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.mainMenu.Location = new System.Drawing.Point(0, 0);
@@ -141,9 +141,9 @@ namespace JSudoku.GUI
             this.mainMenu.Size = new System.Drawing.Size(234, 24);
             this.mainMenu.TabIndex = 1;
             //
-            // fileHelpToolStripMenuItem
+            // fileToolStripMenuItem
             //
-            this.fileHelpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.menuItem_New,
             this.toolStripSeparator2,
             this.menuItem_Load,
@@ -153,9 +153,9 @@ namespace JSudoku.GUI
             this.menuItem_Extension,
             this.toolStripSeparator5,
             this.menuItem_Exit});
-            this.fileHelpToolStripMenuItem.Name = "fileHelpToolStripMenuItem";
-            this.fileHelpToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
-            this.fileHelpToolStripMenuItem.Text = "&File";
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
+            this.fileToolStripMenuItem.Text = "&File";
             //
             // menuItem_New
             //

@@ -130,7 +130,6 @@ namespace JSudoku.GUI {
          Rectangle r = ppev.MarginBounds;
          float fontSize = (r.Right - ppev.MarginBounds.Left) / 16.2f;
          Font printFont = new Font("Arial", fontSize);
-         float characterWidth = ppev.Graphics.MeasureString("M", printFont).Width;
          float characterHeight = printFont.Height;
 
          PrintMessage(headerMessage, 30, Brushes.Black, ppev.MarginBounds.Left, ppev.MarginBounds.Top);

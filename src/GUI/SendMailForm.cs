@@ -21,7 +21,7 @@ namespace JSudoku.GUI
         /// file reflects the puzzle at that moment.
         /// </summary>
         public delegate string GenOriginalPuzzle();
-        private GenOriginalPuzzle gop;
+        private GenOriginalPuzzle genOriginalPuzzle;
         /// <summary>
         /// Seconds the sender took to finish the puzzle; zero means it is not finished yet, which
         /// selects the other wording in Body.
@@ -32,7 +32,7 @@ namespace JSudoku.GUI
         {
             InitializeComponent();
 
-            this.gop = genOriginalPuzzle;
+            this.genOriginalPuzzle = genOriginalPuzzle;
             this.notifyUser = new MessageBoxNotifyUser(this);
             this.secondsToEndPuzzle = secondsToEndPuzzle;
         }
@@ -105,7 +105,7 @@ namespace JSudoku.GUI
 
                 string destAddress = txtBox_destMail.Text;
 
-                string attachmentFile = gop();
+                string attachmentFile = genOriginalPuzzle();
 
                 Utils.SendMail(destAddress, attachmentFile, Subject, Body);
 
